@@ -29,9 +29,11 @@ namespace Allegra.UControls
             {
                 Label lb = new Label();
                 lb.AutoSize = false;
-                lb.Height = lb.Font.Height;
+                // One pixel taller than the font: under Mono a label exactly Font.Height high draws
+                // no text. Top still steps by Font.Height so the rows match the text lines.
+                lb.Height = lb.Font.Height + 1;
                 lb.Width = pnLineNum.Width;
-                lb.Top = lb.Height * i;
+                lb.Top = lb.Font.Height * i;
                 lb.Left = 0;
                 lb.Font = rtxtEdit.Font;
                 lb.Visible = false;
@@ -57,11 +59,11 @@ namespace Allegra.UControls
                 int tag = (int)item.Tag;
 
                 item.AutoSize = false;
-                item.Height = item.Font.Height;
+                item.Height = item.Font.Height + 1;
                 item.Width = pnLineNum.Width;
                 // FirstLocation_Y shifts every label by the partial-line scroll offset so the
                 // numbers stay aligned with the text rows.
-                item.Top = item.Height * tag + FirstLocation_Y;
+                item.Top = item.Font.Height * tag + FirstLocation_Y;
                 item.Left = 0;
                 item.Font = rtxtEdit.Font;
                 item.TextAlign = ContentAlignment.TopRight;
@@ -85,8 +87,9 @@ namespace Allegra.UControls
                 if (tag > m_VisibleLines)
                     item.Visible = false;
             }
-            // An empty editor still shows "1" in red on the first label.
-            if (TotalLines == 0)
+            // An empty editor still shows "1" in red on the first label, once the constructor has
+            // created the labels (autoscaling in InitializeComponent runs this before that).
+            if (TotalLines == 0 && m_LbIndexList.Count > 0)
             {
                 m_LbIndexList[0].ForeColor = Color.Red;
                 m_LbIndexList[0].Visible = true;
