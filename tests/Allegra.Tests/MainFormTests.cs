@@ -53,7 +53,10 @@ namespace Allegra.Tests
         [Fact]
         public void Settings_AreWrittenOnCloseAndReadBack()
         {
-            OpenForm("/tmp/ttyV0", "19200").Close();
+            frmMain first = OpenForm("/tmp/ttyV0", "19200");
+            Item<ToolStripTextBox>(first, "tbWaitMs").Text = "250";
+            Item<ToolStripItem>(first, "miSendWithoutWait").PerformClick();
+            first.Close();
             Assert.True(File.Exists(m_SettingFile));
 
             using (frmMain form = new frmMain())
@@ -61,6 +64,8 @@ namespace Allegra.Tests
                 Assert.Equal("/tmp/ttyV0", Item<ToolStripComboBox>(form, "cbPort").Text);
                 Assert.Equal("19200", Item<ToolStripComboBox>(form, "cbBaud").Text);
                 Assert.Equal("/tmp/ttyV0, 19200", Item<ToolStripItem>(form, "lbStatus").Text);
+                Assert.Equal("250", Item<ToolStripTextBox>(form, "tbWaitMs").Text);
+                Assert.True(Item<ToolStripMenuItem>(form, "miSendWithoutWait").Checked);
             }
         }
 
