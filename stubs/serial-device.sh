@@ -6,7 +6,8 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 [ -f ptyshim.so ] || gcc -shared -fPIC -o ptyshim.so ptyshim.c -ldl
-if [ ! -e /tmp/ttyV0 ]; then
+# A link left by a socat that has ended may point at another program's terminal: look for the socat.
+if ! grep -qs 'PTY,link=/tmp/ttyV[0]' /proc/[0-9]*/cmdline; then
     rm -f /tmp/ttyV0 /tmp/ttyV1
     setsid socat PTY,link=/tmp/ttyV0,raw,echo=0 PTY,link=/tmp/ttyV1,raw,echo=0 </dev/null >/dev/null 2>&1 &
     for _ in $(seq 50); do
