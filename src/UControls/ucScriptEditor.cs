@@ -106,13 +106,10 @@ namespace Allegra.UControls
         private void InvalidateLines()
         {
             // Measuring the whole text gives the height of all lines together, so the ratio below
-            // is lines per pixel times the editor height, not a plain line height.
+            // is the editor's height to the text's, and times the line count the lines it shows.
             int height = TextRenderer.MeasureText(rtxtEdit.Text, rtxtEdit.Font).Height;
-            float line_rtxt_Height = (1.0f * rtxtEdit.Height) / height;
-            int iTemp = (int)(rtxtEdit.Lines.Length * line_rtxt_Height);
-
-            if (iTemp != m_VisibleLines)
-                m_VisibleLines = iTemp;
+            float rtxtToTextHeight = (1.0f * rtxtEdit.Height) / height;
+            m_VisibleLines = (int)(rtxtEdit.Lines.Length * rtxtToTextHeight);
         }    
         
         private void rtxtEdit_TextChanged(object sender, EventArgs e)
